@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Aim : MonoBehaviour {
+	
+	
+	//locate the aim
+	void Update () {
+	
+		LocateTheAim();
+	}
+	
+	void LocateTheAim(){
+		Vector3 newPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		newPos.z = 0;
+		this.gameObject.transform.position = newPos;
+		Vector2 target = (Vector2)Camera.main.ScreenToWorldPoint(newPos);
+		iTween.LookUpdate(this.gameObject, iTween.Hash("looktarget", target,"time", 2, "axis","y"));
+	}
+			
+}
