@@ -7,6 +7,7 @@ public class GetReady : MonoBehaviour {
 	public GameObject getready;
 	public GameObject go;
 	void Awake(){
+		ready = false;
 		StartCoroutine(StartToGame());
 	}
 	

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Analytics {
+	
+	public static GoogleUniversalAnalytics gua = new GoogleUniversalAnalytics();
+}
