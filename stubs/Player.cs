@@ -152,8 +152,8 @@ namespace UnityEngine {
 				if (body) {
 					o.transform.position = o.transform.position + (Vector3)(body.velocity * Time.deltaTime);
 				}
-				if (o.Get<Collider2D>()) {
-					boxes.Add(o.Get<Collider2D>());
+				if (o.GetComponent<Collider2D>()) {
+					boxes.Add(o.GetComponent<Collider2D>());
 				}
 			}
 			for (int i = 0; i < boxes.Count; i++) {

@@ -57,7 +57,8 @@ namespace UnityEngine {
 			return c;
 		}
 
-		internal T Get<T> () where T : Component {
+		// for the host and the tests
+		public T GetComponent<T> () where T : Component {
 			foreach (Component c in components) {
 				if (c is T) {
 					return (T)c;
@@ -66,10 +67,10 @@ namespace UnityEngine {
 			return null;
 		}
 
-		public Transform transform { get { return Get<Transform>(); } }
-		public Renderer renderer { get { return Get<Renderer>(); } }
-		public Rigidbody2D rigidbody2D { get { return Get<Rigidbody2D>(); } }
-		public GUIText guiText { get { return Get<GUIText>(); } }
+		public Transform transform { get { return GetComponent<Transform>(); } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
+		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 
 		public static GameObject Find (string name) {
 			return Player.objects.Find(o => o.name == name && o);
@@ -81,7 +82,7 @@ namespace UnityEngine {
 
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return owner.transform; } }
-		public AudioSource audio { get { return owner.Get<AudioSource>(); } }
+		public AudioSource audio { get { return owner.GetComponent<AudioSource>(); } }
 
 		internal virtual Component Copy (GameObject clone) {
 			Component c = (Component)MemberwiseClone();
@@ -190,8 +191,8 @@ namespace UnityEngine {
 		public static Camera main {
 			get {
 				foreach (GameObject o in Player.objects) {
-					if (o.Get<Camera>()) {
-						return o.Get<Camera>();
+					if (o.GetComponent<Camera>()) {
+						return o.GetComponent<Camera>();
 					}
 				}
 				return null;

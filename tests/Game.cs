@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -26,6 +27,10 @@ static class Game {
 			Console.SetOut(console);
 		}
 		return output.ToString();
+	}
+
+	public static GameObject[] All (string name) {
+		return Player.Scene().Where(o => o.name == name).ToArray();
 	}
 
 	public static bool Shown (string name) {
