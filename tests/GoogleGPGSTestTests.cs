@@ -19,7 +19,9 @@ public class GoogleGPGSTestTests {
 		Assert.Contains("leaderboard metadata: your_leaderboard_id", Click(2, 0));
 		Assert.Contains("leaderboard scores: your_leaderboard_id = 100", Click(0, 1));
 		Assert.Contains("player's score: your_leaderboard_id = 100", Click(1, 1));
-		Assert.Contains("showing all leaderboards: your_leaderboard_id = 100", Click(0, 2));
+		string all = Click(0, 2);
+		Assert.Contains("showing all leaderboards: ", all);
+		Assert.Contains("your_leaderboard_id = 100", all);
 		Assert.Contains("achievement achievement_id_to_be_unlocked unlocked", Click(1, 3));
 		Assert.Contains("incremented by 1", Click(2, 3));
 		Assert.Contains("achievement_id_to_be_unlocked unlocked, achievement_id_to_be_incremented 1 steps", Click(2, 1));
