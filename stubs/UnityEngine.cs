@@ -73,7 +73,7 @@ namespace UnityEngine {
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 
 		public static GameObject Find (string name) {
-			return Player.objects.Find(o => o.name == name && o);
+			return Player.objects.Find(o => o.name == name);
 		}
 	}
 
