@@ -152,16 +152,19 @@ namespace UnityEngine {
 				if (body) {
 					o.transform.position = o.transform.position + (Vector3)(body.velocity * Time.deltaTime);
 				}
-				if (o.GetComponent<Collider2D>()) {
-					boxes.Add(o.GetComponent<Collider2D>());
+				Collider2D box = o.GetComponent<Collider2D>();
+				if (box) {
+					boxes.Add(box);
 				}
 			}
+			HashSet<Tuple<Collider2D, Collider2D>> overlapping = new HashSet<Tuple<Collider2D, Collider2D>>();
 			for (int i = 0; i < boxes.Count; i++) {
 				for (int j = i + 1; j < boxes.Count; j++) {
 					Collider2D a = boxes[i], b = boxes[j];
 					Tuple<Collider2D, Collider2D> pair = Tuple.Create(a, b);
 					if ((a.gameObject.rigidbody2D || b.gameObject.rigidbody2D) && Overlap(a, b)) {
-						if (touching.Add(pair)) {
+						overlapping.Add(pair);
+						if (!touching.Contains(pair)) {
 							foreach (Component c in a.gameObject.components.ToArray()) {
 								Send(c, "OnTriggerEnter2D", b);
 							}
@@ -170,11 +173,9 @@ namespace UnityEngine {
 							}
 						}
 					}
-					else {
-						touching.Remove(pair);
-					}
 				}
 			}
+			touching = overlapping;
 		}
 
 		static bool Overlap (Collider2D a, Collider2D b) {

@@ -191,8 +191,9 @@ namespace UnityEngine {
 		public static Camera main {
 			get {
 				foreach (GameObject o in Player.objects) {
-					if (o.GetComponent<Camera>()) {
-						return o.GetComponent<Camera>();
+					Camera camera = o.GetComponent<Camera>();
+					if (camera) {
+						return camera;
 					}
 				}
 				return null;
