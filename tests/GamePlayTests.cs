@@ -28,15 +28,13 @@ public class GamePlayTests {
 	}
 
 	[Fact]
-	public void TheAimFollowsThePointerTurningAboutY () {
+	public void TheAimFollowsThePointerAndLooksAtIt () {
 		Game.Start("GamePlay");
-		Game.Run("move 120 200");
+		Game.Run("move 120 200", "wait 1");
 		Transform aim = GameObject.Find("Aim").transform;
 		Assert.Equal(-1.5f, aim.position.x, 3);
 		Assert.Equal(2.5f, aim.position.y, 3);
-		Vector3 facing = aim.rotation * Vector3.forward;
-		Assert.True(facing.x < 0);
-		Assert.Equal(0f, facing.y, 3);
+		Assert.Equal(Vector3.forward, aim.rotation * Vector3.forward);
 	}
 
 	[Fact]
