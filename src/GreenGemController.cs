@@ -23,9 +23,9 @@ public class GreenGemController : MonoBehaviour
 	
 	void Update ()
 	{
-		probability = (int)Mathf.Round(Random.Range(0, 101));
+		probability = Random.Range(0, 101);
 		randomXgem = Random.Range(Camera.main.ScreenToWorldPoint(new Vector3(0,0,0)).x, Camera.main.ScreenToWorldPoint(new Vector3(Screen.width,0,0)).x);
-		randomDirection_gem = (int)Mathf.Round(Random.Range(-40,40));
+		randomDirection_gem = Random.Range(-40,40);
 
 	}
 	

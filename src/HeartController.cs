@@ -41,12 +41,12 @@ public class HeartController : MonoBehaviour {
 	
 	void Update ()
 	{
-		probability_heart = (int)Mathf.Round(Random.Range(0, 101));
-		probability_skull = (int)Mathf.Round(Random.Range(0, 101));
+		probability_heart = Random.Range(0, 101);
+		probability_skull = Random.Range(0, 101);
 		randomXheart = Random.Range(Camera.main.ScreenToWorldPoint(new Vector3(0,0,0)).x, Camera.main.ScreenToWorldPoint(new Vector3(Screen.width,0,0)).x);
 		randomXskull = Random.Range(Camera.main.ScreenToWorldPoint(new Vector3(0,0,0)).x, Camera.main.ScreenToWorldPoint(new Vector3(Screen.width,0,0)).x);
-		randomDirection_heart = (int)Mathf.Round(Random.Range(-40,40));
-		randomDirection_skull = (int)Mathf.Round(Random.Range(-40,40));
+		randomDirection_heart = Random.Range(-40,40);
+		randomDirection_skull = Random.Range(-40,40);
 
 		ShowHearts ();
 	}

@@ -49,13 +49,13 @@ public class MoveZombie : MonoBehaviour {
 		this.randomXpoint3 = Random.Range(Camera.main.ScreenToWorldPoint(new Vector3(0, 0, 0)).x , Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, 0)).x);
 		this.randomXpoint4 = Random.Range(Camera.main.ScreenToWorldPoint(new Vector3(0, 0, 0)).x , Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, 0)).x);
 		this.randomXpoint5 = Random.Range(Camera.main.ScreenToWorldPoint(new Vector3(0, 0, 0)).x , Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, 0)).x);
-		randomZombie = (int)Mathf.Round(Random.Range(0,5));
-		randomZombie01 = (int)Mathf.Round(Random.Range(0,2));
-		randomZombie012 = (int)Mathf.Round(Random.Range(0,3));
-		randomZombie23 = (int)Mathf.Round(Random.Range(2,4));
-		randomZombie234 = (int)Mathf.Round(Random.Range(2,5));
-		probability = (int)Mathf.Round(Random.Range(0,101));
-		randomDirection = (int)(Mathf.Round(Random.Range(-40,40)));
+		randomZombie = Random.Range(0,5);
+		randomZombie01 = Random.Range(0,2);
+		randomZombie012 = Random.Range(0,3);
+		randomZombie23 = Random.Range(2,4);
+		randomZombie234 = Random.Range(2,5);
+		probability = Random.Range(0,101);
+		randomDirection = Random.Range(-40,40);
 
 		DefineSpeed();	
 		StartCoroutine (TextFX());

@@ -114,7 +114,6 @@ namespace UnityEngine {
 		public const float Deg2Rad = (float)(Math.PI / 180);
 
 		public static float Atan2 (float y, float x) { return (float)Math.Atan2(y, x); }
-		public static float Round (float f) { return (float)Math.Round(f); }
 		public static int RoundToInt (float f) { return (int)Math.Round(f); }
 		public static float Min (float a, float b) { return Math.Min(a, b); }
 	}
