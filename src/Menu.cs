@@ -110,7 +110,7 @@ public class Menu : MonoBehaviour {
 				{
 					if(PlayerPrefs.HasKey("Best") == true)
 					{
-						GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID",long.Parse(PlayerPrefs.GetInt("Best").ToString()));
+						GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID",PlayerPrefs.GetInt("Best"));
 					}
 					GoogleGPGS.Instance().ShowLeaderboard("YOUR_LEADERBOARD_ID");
 					sayi=1;
