@@ -13,7 +13,7 @@ public class Aim : MonoBehaviour {
 		Vector3 newPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		newPos.z = 0;
 		this.gameObject.transform.position = newPos;
-		Vector2 target = (Vector2)newPos;
+		Vector2 target = newPos;
 		iTween.LookUpdate(this.gameObject, iTween.Hash("looktarget", target,"time", 2, "axis","y"));
 	}
 			
